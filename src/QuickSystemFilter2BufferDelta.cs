@@ -6,7 +6,7 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2, T3, T4, T
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -21,10 +21,10 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2, T3, T4, T
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4, ref T5 t5)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4, ref T5 t5) =>
         {
-            this.OnUpdate(d, ref t1, ref t2, ref t3, ref t4, ref t5, delta);
+            OnUpdate(d, ref t1, ref t2, ref t3, ref t4, ref t5, delta);
         });
     }
 }
@@ -35,7 +35,7 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2, T3, T4> :
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -49,10 +49,10 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2, T3, T4> :
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4) =>
         {
-            this.OnUpdate(d, ref t1, ref t2, ref t3, ref t4, delta);
+            OnUpdate(d, ref t1, ref t2, ref t3, ref t4, delta);
         });
     }
 }
@@ -63,7 +63,7 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2, T3> : Qui
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -76,10 +76,10 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2, T3> : Qui
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3) =>
         {
-            this.OnUpdate(d, ref t1, ref t2, ref t3, delta);
+            OnUpdate(d, ref t1, ref t2, ref t3, delta);
         });
     }
 }
@@ -90,7 +90,7 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2> : QuickSy
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -102,10 +102,10 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1, T2> : QuickSy
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (DynamicBuffer<D> d, ref T1 t1, ref T2 t2)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((DynamicBuffer<D> d, ref T1 t1, ref T2 t2) =>
         {
-            this.OnUpdate(d, ref t1, ref t2, delta);
+            OnUpdate(d, ref t1, ref t2, delta);
         });
     }
 }
@@ -116,7 +116,7 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1> : QuickSystem
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -127,10 +127,10 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D, T1> : QuickSystem
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (DynamicBuffer<D> d, ref T1 t1)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((DynamicBuffer<D> d, ref T1 t1) =>
         {
-            this.OnUpdate(d, ref t1, delta);
+            OnUpdate(d, ref t1, delta);
         });
     }
 }
@@ -141,7 +141,7 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D> : QuickSystemBase
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -151,10 +151,10 @@ public abstract class QuickSystemFilter2BufferDelta<F1, F2, D> : QuickSystemBase
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach<D>(delegate (DynamicBuffer<D> d)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((DynamicBuffer<D> d) =>
         {
-            this.OnUpdate(d, delta);
+            OnUpdate(d, delta);
         });
     }
 }
@@ -165,7 +165,7 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2, T3,
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -180,10 +180,10 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2, T3,
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4, ref T5 t5)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4, ref T5 t5) =>
         {
-            this.OnUpdate(e, d, ref t1, ref t2, ref t3, ref t4, ref t5, delta);
+            OnUpdate(e, d, ref t1, ref t2, ref t3, ref t4, ref t5, delta);
         });
     }
 }
@@ -194,7 +194,7 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2, T3,
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -208,10 +208,10 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2, T3,
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3, ref T4 t4) =>
         {
-            this.OnUpdate(e, d, ref t1, ref t2, ref t3, ref t4, delta);
+            OnUpdate(e, d, ref t1, ref t2, ref t3, ref t4, delta);
         });
     }
 }
@@ -222,7 +222,7 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2, T3>
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -235,10 +235,10 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2, T3>
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2, ref T3 t3) =>
         {
-            this.OnUpdate(e, d, ref t1, ref t2, ref t3, delta);
+            OnUpdate(e, d, ref t1, ref t2, ref t3, delta);
         });
     }
 }
@@ -249,7 +249,7 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2> : Q
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -261,10 +261,10 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1, T2> : Q
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((Entity e, DynamicBuffer<D> d, ref T1 t1, ref T2 t2) =>
         {
-            this.OnUpdate(e, d, ref t1, ref t2, delta);
+            OnUpdate(e, d, ref t1, ref t2, delta);
         });
     }
 }
@@ -275,7 +275,7 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1> : Quick
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -286,10 +286,10 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D, T1> : Quick
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (Entity e, DynamicBuffer<D> d, ref T1 t1)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((Entity e, DynamicBuffer<D> d, ref T1 t1) =>
         {
-            this.OnUpdate(e, d, ref t1, delta);
+            OnUpdate(e, d, ref t1, delta);
         });
     }
 }
@@ -300,7 +300,7 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D> : QuickSyst
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -310,10 +310,10 @@ public abstract class QuickSystemFilter2EntityBufferDelta<F1, F2, D> : QuickSyst
 
     protected override void OnUpdate()
     {
-        float delta = base.Time.DeltaTime;
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (Entity e, DynamicBuffer<D> d)
+        float delta = Time.DeltaTime;
+        Entities.With(m_MainGroup).ForEach((Entity e, DynamicBuffer<D> d) =>
         {
-            this.OnUpdate(e, d, delta);
+            OnUpdate(e, d, delta);
         });
     }
 }
@@ -324,7 +324,7 @@ public abstract class QuickSystemFilter3<F1, F2, F3, T1, T2, T3> : QuickSystemBa
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -337,9 +337,9 @@ public abstract class QuickSystemFilter3<F1, F2, F3, T1, T2, T3> : QuickSystemBa
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (ref T1 t1, ref T2 t2, ref T3 t3)
+        Entities.With(m_MainGroup).ForEach((ref T1 t1, ref T2 t2, ref T3 t3) =>
         {
-            this.OnUpdate(ref t1, ref t2, ref t3);
+            OnUpdate(ref t1, ref t2, ref t3);
         });
     }
 }
@@ -350,7 +350,7 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C, T1, T2, T3> : Quick
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -364,9 +364,9 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C, T1, T2, T3> : Quick
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (C c, ref T1 t1, ref T2 t2, ref T3 t3)
+        Entities.With(m_MainGroup).ForEach((C c, ref T1 t1, ref T2 t2, ref T3 t3) =>
         {
-            this.OnUpdate(c, ref t1, ref t2, ref t3);
+            OnUpdate(c, ref t1, ref t2, ref t3);
         });
     }
 }
@@ -377,7 +377,7 @@ public abstract class QuickSystemFilter3<F1, F2, F3, T1, T2> : QuickSystemBase w
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -389,9 +389,9 @@ public abstract class QuickSystemFilter3<F1, F2, F3, T1, T2> : QuickSystemBase w
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (ref T1 t1, ref T2 t2)
+        Entities.With(m_MainGroup).ForEach((ref T1 t1, ref T2 t2) =>
         {
-            this.OnUpdate(ref t1, ref t2);
+            OnUpdate(ref t1, ref t2);
         });
     }
 }
@@ -402,7 +402,7 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C, T1, T2> : QuickSyst
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -415,9 +415,9 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C, T1, T2> : QuickSyst
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (C c, ref T1 t1, ref T2 t2)
+        Entities.With(m_MainGroup).ForEach((C c, ref T1 t1, ref T2 t2) =>
         {
-            this.OnUpdate(c, ref t1, ref t2);
+            OnUpdate(c, ref t1, ref t2);
         });
     }
 }
@@ -428,7 +428,7 @@ public abstract class QuickSystemFilter3<F1, F2, F3, T1> : QuickSystemBase where
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -439,9 +439,9 @@ public abstract class QuickSystemFilter3<F1, F2, F3, T1> : QuickSystemBase where
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (ref T1 t1)
+        Entities.With(m_MainGroup).ForEach((ref T1 t1) =>
         {
-            this.OnUpdate(ref t1);
+            OnUpdate(ref t1);
         });
     }
 }
@@ -452,7 +452,7 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C, T1> : QuickSystemBa
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -464,9 +464,9 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C, T1> : QuickSystemBa
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (C c, ref T1 t1)
+        Entities.With(m_MainGroup).ForEach((C c, ref T1 t1) =>
         {
-            this.OnUpdate(c, ref t1);
+            OnUpdate(c, ref t1);
         });
     }
 }
@@ -477,7 +477,7 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C> : QuickSystemBase w
 
     protected override void OnCreate()
     {
-        this.m_MainGroup = this.GetEntityQuery(new ComponentType[]
+        m_MainGroup = GetEntityQuery(new ComponentType[]
         {
             typeof(F1),
             typeof(F2),
@@ -488,9 +488,9 @@ public abstract class QuickSystemFilter3Class<F1, F2, F3, C> : QuickSystemBase w
 
     protected override void OnUpdate()
     {
-        this.Entities.With(this.m_MainGroup).ForEach(delegate (C c)
+        Entities.With(m_MainGroup).ForEach((C c) =>
         {
-            this.OnUpdate(c);
+            OnUpdate(c);
         });
     }
 }
