@@ -176,7 +176,7 @@ public abstract class QuickSystem<T1, T2, T3, T4, T5>: QuickSystemBase where T1:
 		});
 }
 #endregion
-#region ED
+#region EC
 public abstract class QuickSystemEntityClass<C>: QuickSystemBase where C: class
 {
 	protected abstract void OnUpdate(Entity e, C c);
